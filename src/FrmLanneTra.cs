@@ -279,7 +279,6 @@ namespace LanneTra
             if (iRunStatus == 0)
             {
                 timInfo.Enabled = true;
-                bStartRead = false;
             }
 
 
@@ -293,6 +292,7 @@ namespace LanneTra
                 TBInfo.Refresh();
 
                 bThReadRun = false;
+                bStartRead = false;
 
                 if (Th_KeyRead != null)
                 {
