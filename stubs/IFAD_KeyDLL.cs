@@ -29,17 +29,18 @@ namespace LanneTra
         }
 
         /// <summary>
-        /// The folder of the key plugged into that adapter, or null when there is none.
+        /// The folder of the key plugged into the adapter in that folder, or null when there is none.
         /// </summary>
+        private static string KeyIn(string sAdapter)
+        {
+            string[] sKeys = SortedDirs(sAdapter);
+            return sKeys.Length > 0 ? sKeys[0] : null;
+        }
+
         private static string KeyDir(int iDevIndex)
         {
             string[] sAdapters = Adapters();
-            if (iDevIndex < 0 || iDevIndex >= sAdapters.Length)
-            {
-                return null;
-            }
-            string[] sKeys = SortedDirs(sAdapters[iDevIndex]);
-            return sKeys.Length > 0 ? sKeys[0] : null;
+            return iDevIndex >= 0 && iDevIndex < sAdapters.Length ? KeyIn(sAdapters[iDevIndex]) : null;
         }
 
         private static string KeyNr(string sKeyDir)
@@ -53,7 +54,7 @@ namespace LanneTra
             string[] sDevs = new string[sAdapters.Length];
             for (int i = 0; i < sAdapters.Length; i++)
             {
-                string sKey = KeyDir(i);
+                string sKey = KeyIn(sAdapters[i]);
                 sDevs[i] = i + ";" + Path.GetFileName(sAdapters[i]) + ";1;" + KeyNr(sKey) + ";" + (sKey == null ? "" : "126");
             }
             sDev = string.Join("|", sDevs);
@@ -87,15 +88,16 @@ namespace LanneTra
         public int FileDownload(int iDevIndex, int iFile, int iTyp, int iSize, string sFile, string sPath, ref string sSaved)
         {
             string sKey = KeyDir(iDevIndex);
-            if (sKey == null || !File.Exists(Path.Combine(sKey, sFile)))
+            string sSource = sKey == null ? "" : Path.Combine(sKey, sFile);
+            if (!File.Exists(sSource))
             {
                 return 0;
             }
             sSaved = Path.Combine(Path.Combine(sPath, "EU"), sFile);
-            File.Copy(Path.Combine(sKey, sFile), sSaved, true);
+            File.Copy(sSource, sSaved, true);
             if (iDelKey == 1)
             {
-                File.Delete(Path.Combine(sKey, sFile));
+                File.Delete(sSource);
             }
             return 1;
         }
