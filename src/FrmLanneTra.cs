@@ -253,7 +253,9 @@ namespace LanneTra
             Application.DoEvents();
 
 
-            // Rows are read from last to first, so the newest message is shown at the top.
+            // Rows are read from last to first, so the newest message is shown at the top. The
+            // worker writes DTInfo on its own thread, so each side locks it.
+            lock (DTInfo)
             for (int i = DTInfo.Rows.Count - 1; i >= 0; i--)
             {
                 if (sLine.Length > 0)
@@ -320,7 +322,8 @@ namespace LanneTra
                 return;
             }
 
-            DTInfo.Clear();
+            lock (DTInfo)
+                DTInfo.Clear();
 
 
             if (!bStartRead)
@@ -350,7 +353,9 @@ namespace LanneTra
                 }
                 catch
                 {
-                    bThReadRun = true;
+                    // No reader runs: the next tick resets the button and discards the thread.
+                    bThReadRun = false;
+                    iRunStatus = -1;
                 }
 
 
@@ -480,7 +485,8 @@ namespace LanneTra
             {
                 Application.DoEvents();
 
-                DTInfo.Rows.Add(new object[] { "Suche GARTENIA/QUAVENOR- Key" });
+                lock (DTInfo)
+                    DTInfo.Rows.Add(new object[] { "Suche GARTENIA/QUAVENOR- Key" });
 
 
                 #region Finde Adapter + Key
@@ -489,7 +495,8 @@ namespace LanneTra
                 iret = oKeyDLL.GetDevices(ref sDev);
                 if (iret <= 0 || sDev.Length <= 0)
                 {
-                    DTInfo.Rows.Add(new object[] { "kein Adapter gefunden" });
+                    lock (DTInfo)
+                        DTInfo.Rows.Add(new object[] { "kein Adapter gefunden" });
 
 
                     iRunStatus = -1;
@@ -588,7 +595,8 @@ namespace LanneTra
 
                     if(DTKeys.Rows.Count == 1)                   
                     {
-                        DTInfo.Rows.Add(new object[] { "Es wurde der Testkey gefunden" });
+                        lock (DTInfo)
+                            DTInfo.Rows.Add(new object[] { "Es wurde der Testkey gefunden" });
                         iRunStatus = 0;
                     }
 
@@ -598,7 +606,8 @@ namespace LanneTra
                     // Without a licence key, any number of keys above zero is accepted.
                     if (DTKeys.Rows.Count <= 0)
                     {
-                        DTInfo.Rows.Add(new object[] { "kein GARTENIA/QUAVENOR- Key gefunden" });
+                        lock (DTInfo)
+                            DTInfo.Rows.Add(new object[] { "kein GARTENIA/QUAVENOR- Key gefunden" });
 
                         iRunStatus = -1;
                         bThReadRun = false;
@@ -608,12 +617,14 @@ namespace LanneTra
 
                     if (DTKeys.Rows.Count == 1)
                     {
-                        DTInfo.Rows.Add(new object[] { "Es wurde ein GARTENIA/QUAVENOR- Key gefunden" });
+                        lock (DTInfo)
+                            DTInfo.Rows.Add(new object[] { "Es wurde ein GARTENIA/QUAVENOR- Key gefunden" });
                         iRunStatus = 0;
                     }
                     else
                     {
-                        DTInfo.Rows.Add(new object[] { "Es wurden " + DTKeys.Rows.Count.ToString() + " GARTENIA/QUAVENOR- Key gefunden" });
+                        lock (DTInfo)
+                            DTInfo.Rows.Add(new object[] { "Es wurden " + DTKeys.Rows.Count.ToString() + " GARTENIA/QUAVENOR- Key gefunden" });
                         iRunStatus = 0;
                     }
 
@@ -638,7 +649,7 @@ namespace LanneTra
 
                 #region Dateien Downloaden
 
-                for (int iu = 0; iu < DTKeys.Rows.Count; iu++)
+                for (int iu = 0; bThReadRun && iu < DTKeys.Rows.Count; iu++)
                 {
                     sDev = DTKeys.Rows[iu]["DevIndex"].ToString();
 
@@ -718,7 +729,8 @@ namespace LanneTra
                             }
 
 
-                            DTInfo.Rows.Add(new object[] { "Es wurde(n) " + DTFiles.Rows.Count.ToString() + " Container gefunden" });
+                            lock (DTInfo)
+                                DTInfo.Rows.Add(new object[] { "Es wurde(n) " + DTFiles.Rows.Count.ToString() + " Container gefunden" });
 
 
                             Application.DoEvents();
@@ -741,6 +753,11 @@ namespace LanneTra
                                 
 
                                 iret = oKeyDLL.FileDownload(iDevIndexIst, ij, 0, iContDLSize, DTFiles.Rows[ij]["File"].ToString(), sWorkPath, ref sDev);
+                                // A failed download is neither marked nor listed as saved.
+                                if (iret < 1)
+                                {
+                                    continue;
+                                }
 
                                 DTFiles.Rows[ij]["DL"] = 1;
                                 DTFiles.Rows[ij]["Save"] = sDev;
@@ -763,17 +780,20 @@ namespace LanneTra
 
 
                             }
-                            DTInfo.Rows.Add(new object[] { sDLSaveMeld});
+                            lock (DTInfo)
+                                DTInfo.Rows.Add(new object[] { sDLSaveMeld});
 
                             sDLSaveMeld = "";
                             sDLSaveMeld += "\r\n" + "Der Leseprozess ist abgeschlossen." + "\r\n";
 
-                            DTInfo.Rows.Add(new object[] { sDLSaveMeld });
+                            lock (DTInfo)
+                                DTInfo.Rows.Add(new object[] { sDLSaveMeld });
 
                             sDLSaveMeld = "";
                             sDLSaveMeld += "\r\n" + "Der QUAVENOR-Key kann entfernt werden!";
 
-                            DTInfo.Rows.Add(new object[] { sDLSaveMeld });
+                            lock (DTInfo)
+                                DTInfo.Rows.Add(new object[] { sDLSaveMeld });
 
 
                             // The row is retried after the download, so the next pass takes the
@@ -806,7 +826,8 @@ namespace LanneTra
 
                 // After one pass over all keys, the thread marks status -1 and ends, so the while
                 // loop runs at most once per start. The next timer tick then resets the UI.
-                DTInfo.Rows.Clear();
+                lock (DTInfo)
+                    DTInfo.Rows.Clear();
 
                 iRunStatus = -1;
                 bThReadRun = false;
