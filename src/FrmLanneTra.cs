@@ -32,7 +32,7 @@ namespace LanneTra
 
 
         /// <summary>
-        /// Default work folder. TEMP and EU below it are recomputed by CheckMeakeDir from whatever
+        /// Default work folder. TEMP and EU below it are recomputed by CheckMakeDir from whatever
         /// folder is current.
         /// </summary>
         string sWorkPath = "C:\\GARTENIA\\DATEN\\Container";
@@ -162,7 +162,7 @@ namespace LanneTra
             }
 
             // Runs even when the dialog is cancelled, so the current path is validated either way.
-            CheckMeakeDir();
+            CheckMakeDir();
 
 
             TBWorkPath.Refresh();
@@ -170,9 +170,9 @@ namespace LanneTra
 
 
         /// <summary>
-        /// CheckMeakeDir ( ) 
+        /// CheckMakeDir ( ) 
         /// </summary>
-        private int CheckMeakeDir()
+        private int CheckMakeDir()
         {
             int i = 0;
 
@@ -315,7 +315,7 @@ namespace LanneTra
         {
             int i = 0;
 
-            i = CheckMeakeDir();
+            i = CheckMakeDir();
             if (i < 1)
             {
                 MessageBox.Show("Verzeichnis nicht IO", "Umgebung", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -435,7 +435,7 @@ namespace LanneTra
 
         private void RunReaderThread()
         {
-            int iret = CheckMeakeDir();
+            int iret = CheckMakeDir();
             if (iret < 1)
             {
                 return;

@@ -62,12 +62,12 @@ namespace LanneTra.Tests
         public void WorkFolderGetsTempAndEuOrIsEmptied()
         {
             Field("sWorkPath").SetValue(oForm, sDir);
-            Assert.Equal(1, Call("CheckMeakeDir"));
+            Assert.Equal(1, Call("CheckMakeDir"));
             Assert.True(Directory.Exists(Path.Combine(sDir, "TEMP")));
             Assert.True(Directory.Exists(Path.Combine(sDir, "EU")));
 
             Field("sWorkPath").SetValue(oForm, Path.Combine(sDir, "missing"));
-            Assert.Equal(-1, Call("CheckMeakeDir"));
+            Assert.Equal(-1, Call("CheckMakeDir"));
             Assert.Equal("", Ctl("TBWorkPath").Text);
         }
 
