@@ -126,7 +126,7 @@ namespace LanneTra
             
 
 
-            TBAuctung.Text = sb.ToString();
+            TBAchtung.Text = sb.ToString();
         }
 
         private void frmLanneTra_FormClosing(object sender, FormClosingEventArgs e)
@@ -867,7 +867,7 @@ namespace LanneTra
         private CheckBox CBKeydel;
         private System.Windows.Forms.Timer timInfo;
         private Label LAchtung;
-        private TextBox TBAuctung;
+        private TextBox TBAchtung;
         private Label LLic;
         private TextBox TBLic;
 
@@ -894,7 +894,7 @@ namespace LanneTra
             this.CBKeydel = new CheckBox();
             this.timInfo = new System.Windows.Forms.Timer(this.components);
             this.LAchtung = new Label();
-            this.TBAuctung = new TextBox();
+            this.TBAchtung = new TextBox();
             this.LLic = new Label();
             this.TBLic = new TextBox();
             this.SuspendLayout();
@@ -989,16 +989,16 @@ namespace LanneTra
             this.LAchtung.TabIndex = 44;
             this.LAchtung.Text = "ACHTUNG:";
             // 
-            // TBAuctung
+            // TBAchtung
             // 
-            this.TBAuctung.Font = new Font("Microsoft Sans Serif", 14.25F, FontStyle.Regular, GraphicsUnit.Point, 0);
-            this.TBAuctung.Location = new Point(12, 338);
-            this.TBAuctung.Multiline = true;
-            this.TBAuctung.Name = "TBAuctung";
-            this.TBAuctung.ReadOnly = true;
-            this.TBAuctung.Size = new Size(452, 187);
-            this.TBAuctung.TabIndex = 45;
-            this.TBAuctung.Text = resources.GetString("TBAuctung.Text");
+            this.TBAchtung.Font = new Font("Microsoft Sans Serif", 14.25F, FontStyle.Regular, GraphicsUnit.Point, 0);
+            this.TBAchtung.Location = new Point(12, 338);
+            this.TBAchtung.Multiline = true;
+            this.TBAchtung.Name = "TBAchtung";
+            this.TBAchtung.ReadOnly = true;
+            this.TBAchtung.Size = new Size(452, 187);
+            this.TBAchtung.TabIndex = 45;
+            this.TBAchtung.Text = resources.GetString("TBAchtung.Text");
             // 
             // LLic
             // 
@@ -1024,7 +1024,7 @@ namespace LanneTra
             this.ClientSize = new Size(470, 531);
             this.Controls.Add(this.TBLic);
             this.Controls.Add(this.LLic);
-            this.Controls.Add(this.TBAuctung);
+            this.Controls.Add(this.TBAchtung);
             this.Controls.Add(this.LAchtung);
             this.Controls.Add(this.CBKeydel);
             this.Controls.Add(this.TBInfo);

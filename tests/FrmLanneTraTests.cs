@@ -53,7 +53,7 @@ namespace LanneTra.Tests
 
             Assert.Equal("QUAVENOR Key Download 23 [" + Application.ProductVersion + "]", oForm.Text);
             Assert.Equal(sLic, Ctl("TBLic").Text);
-            Assert.Contains("mit dem Key: " + sLic, Ctl("TBAuctung").Text);
+            Assert.Contains("mit dem Key: " + sLic, Ctl("TBAchtung").Text);
             Assert.False(((CheckBox)Ctl("CBKeydel")).Checked);
             Assert.Equal(0, oForm.iDelKey);
         }
