@@ -681,7 +681,7 @@ namespace LanneTra
                     {
                         // The value stored is the KeyNr column, not sLastKey. The wait check
                         // depends on both having the same text for the same key.
-                        sLastKeyLast = DTKeys.Rows[iu]["KeyNR"].ToString();
+                        sLastKeyLast = DTKeys.Rows[iu]["KeyNr"].ToString();
 
                         #endregion
 
