@@ -84,7 +84,6 @@ namespace LanneTra
             CBKeydel.Checked = true;
             iDelKey = 1;
 
-            CBKeydel.Checked = true;
 
 
         }
@@ -97,9 +96,8 @@ namespace LanneTra
             TBInfo.Text = "";
 
             string sFormText = this.Text;
-            string sFileVers = Application.ProductVersion.ToString();
             // The product version is appended in brackets to the designer title.
-            sFormText = sFormText + " [" + sFileVers + "]";
+            sFormText = sFormText + " [" + Application.ProductVersion + "]";
             this.Text = sFormText;
 
             Location = new Point(20, 20);
@@ -152,9 +150,7 @@ namespace LanneTra
         {
             FolderBrowserDialog fbd = new FolderBrowserDialog();
 
-            DialogResult fbdres = DialogResult.OK;
-
-            fbdres = fbd.ShowDialog();
+            DialogResult fbdres = fbd.ShowDialog();
             if (fbdres == DialogResult.OK)
             {
                 TBWorkPath.Text = fbd.SelectedPath;
@@ -198,8 +194,6 @@ namespace LanneTra
             sTempPath = "";
             sEUPath = "";
 
-            i = 0;
-            
             if (Directory.Exists(sWorkPath) && Directory.Exists(sWorkPath + "\\TEMP") && Directory.Exists(sWorkPath + "\\EU"))
             {
                 sTempPath = sWorkPath + "\\TEMP";
@@ -313,9 +307,7 @@ namespace LanneTra
 
         private void ButStartStop_Click(object sender, EventArgs e)
         {
-            int i = 0;
-
-            i = CheckMakeDir();
+            int i = CheckMakeDir();
             if (i < 1)
             {
                 MessageBox.Show("Verzeichnis nicht IO", "Umgebung", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -521,13 +513,13 @@ namespace LanneTra
                     sKeyNr = "";
                     sKeyFW = "";
 
-                    sDevIdx = sAuslesen[0].ToString();
-                    sADName = sAuslesen[1].ToString();
+                    sDevIdx = sAuslesen[0];
+                    sADName = sAuslesen[1];
 
 
-                    sADTypNr = sAuslesen[2].ToString();
-                    sKeyNr = sAuslesen[3].ToString();
-                    sKeyFW = sAuslesen[4].ToString();
+                    sADTypNr = sAuslesen[2];
+                    sKeyNr = sAuslesen[3];
+                    sKeyFW = sAuslesen[4];
 
 
                     iADTypNr = 0;
@@ -701,7 +693,7 @@ namespace LanneTra
 
                             for (int ih = 0; ih < sAuslesen.Length; ih++)
                             {
-                                sDev = sAuslesen[ih].ToString();
+                                sDev = sAuslesen[ih];
 
                                 iPos1 = sDev.IndexOf("Bytes");
                                 iPos2 = sDev.IndexOf(" - ");
@@ -772,7 +764,7 @@ namespace LanneTra
                                 }
 
                       
-                                sDLSaveMeld += (Path.GetFileName(sDev)) + "\r\n";
+                                sDLSaveMeld += Path.GetFileName(sDev) + "\r\n";
 
 
                                 iret = 0;
