@@ -214,8 +214,8 @@ namespace LanneTra
             timInfo.Enabled = false;
 
 
-            // Status -2 carries the licence text in sKeyMeld. The block at 253 then also runs,
-            // since -2 is negative.
+            // Status -2 carries the licence text in sKeyMeld. The negative-status block at the end
+            // of the tick then also runs, since -2 is negative.
             if (iRunStatus == -2)
             {
                 MessageBox.Show(sKeyMeld, "LICENCE", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -235,10 +235,10 @@ namespace LanneTra
 
 
 
-            // The bar cycles from 1 to 100: 100 becomes 101 and wraps to 1.
+            // The bar cycles from 1 to its maximum (100): one past the maximum wraps to 1.
             int iAct = PBRun.Value;
             iAct++;
-            if (iAct > 100)
+            if (iAct > PBRun.Maximum)
             {
                 iAct = 1;
             }
