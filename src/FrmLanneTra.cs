@@ -166,7 +166,8 @@ namespace LanneTra
 
 
         /// <summary>
-        /// CheckMakeDir ( ) 
+        /// Makes TEMP and EU below the work folder: 1 when both exist, 0 when they don't, -1 and an
+        /// emptied path when the work folder doesn't exist.
         /// </summary>
         private int CheckMakeDir()
         {
@@ -423,7 +424,7 @@ namespace LanneTra
 
         #endregion
 
-        #region Threadt
+        #region Thread
 
         private void RunReaderThread()
         {
